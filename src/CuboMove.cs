@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class CuboMove : MonoBehaviour {
+
+    void OnMouseDown()
+    {
+        GameQuizManager.instance.GoSuccess();
+    }
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class PerdeOnClick : MonoBehaviour
+{
+
+    void OnMouseDown()
+    {
+        GameQuizManager.instance.GoFail();
+    }
+}

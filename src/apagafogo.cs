@@ -1,0 +1,57 @@
+using UnityEngine;
+
+public class apagafogo : MonoBehaviour {
+
+	// Use this for initialization
+	private Animator meuAnimator;
+    private Animator meuAnimator1;
+    public GameObject animacao;
+    public GameObject animacao1;
+    /// <summary>
+    /// Static, so it is shared and reset only by the success or fail handlers.
+    /// </summary>
+    private static int contador = 0;
+	void Start () {
+        meuAnimator = animacao.GetComponent<Animator>();
+        meuAnimator1 = animacao1.GetComponent<Animator>();
+        // Without 30 clicks in 25 seconds, gofail runs. It is never cancelled, so it still fires
+        // after success unless this object is gone.
+        Invoke("gofail", 25);
+	}
+
+    public void OnMouseDown()
+    {
+        contador++;
+        Debug.Log("kk");
+        meuAnimator.SetTrigger("apaga");
+        // Milestones at 10, 20 and 30 clicks play successive stages; the 30th schedules success
+        // after 1 second.
+        if (contador == 10)
+        {
+            meuAnimator1.SetTrigger("dispara");
+        }
+        if (contador == 20)
+        {
+            meuAnimator1.SetTrigger("dispara1");
+        }
+        if (contador == 30)
+        {
+            meuAnimator1.SetTrigger("dispara2");
+            Invoke("gosuccess", 1);
+        }
+    }
+    void gosuccess()
+    {
+        GameQuizManager.instance.GoSuccess();
+        contador = 0;
+        // Destroying the object also cancels the pending gofail Invoke.
+        Destroy(gameObject);
+        
+    }
+    void gofail()
+    {
+        GameQuizManager.instance.GoFail();
+        contador = 0;
+
+    }
+}
