@@ -65,7 +65,7 @@ public class GameQuizManager : MonoBehaviour {
 
     void EndQuiz()
     {
-        
+        SceneManager.LoadScene("End");
     }
 
     void hideQuestion()

@@ -5,8 +5,8 @@ public class Kriptosuperman : MonoBehaviour {
 	// Use this for initialization
     private static int contagem = 0;
 	void Start () {
-        // Fails at 6 s unless the scene has changed first. The first confereOrdem schedules
-        // success 3 s later, so it must come before about 3 s to win.
+        // Fails at 6 s. The first confereOrdem schedules success 3 s later, so it must come
+        // before 3 s to win; whichever result comes first cancels the other.
         Invoke("tempoderrota", 6);
         Invoke("morreu", 5.5f);
 	}
@@ -21,11 +21,13 @@ public class Kriptosuperman : MonoBehaviour {
 	}
     void tempovitoria()
     {
+        CancelInvoke();
         GameQuizManager.instance.GoSuccess();
     }
 
     void tempoderrota()
     {
+        CancelInvoke();
         GameQuizManager.instance.GoFail();
     }
 	
