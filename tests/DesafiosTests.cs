@@ -48,16 +48,15 @@ public class DesafiosTests
     public void J9_ButtonsInOrderSucceed()
     {
         var botoes = Botoes<InterativaCliqueEmOrdem>(5);
+        botoes[1].confereOrdem(2);
+        Assert.Equal("Fail", Jogo.Cena);
+        // The failure sets the count back, so the order starts over.
+        Jogo.Volta();
         for (int i = 0; i < 5; i++)
         {
             botoes[i].confereOrdem(i + 1);
         }
         Assert.Equal("End", Jogo.Cena);
-
-        botoes = Botoes<InterativaCliqueEmOrdem>(5);
-        botoes[0].confereOrdem(1);
-        botoes[2].confereOrdem(3);
-        Assert.Equal("Fail", Jogo.Cena);
     }
 
     static T[] Botoes<T>(int quantos) where T : MonoBehaviour, new()
@@ -75,29 +74,21 @@ public class DesafiosTests
     [Fact]
     public void J10_AlphabeticalOrderFollowsTheLanguage()
     {
-        LeanLocalization.CurrentLanguage = "English";
-        var botoes = Alfabeto();
-        for (int i = 6; i >= 0; i--)
-        {
-            botoes[i].confereOrdem();
-        }
-        Assert.Equal("End", Jogo.Cena);
-
-        LeanLocalization.CurrentLanguage = "Portugues";
-        botoes = Alfabeto();
-        botoes[6].confereOrdem();
-        Assert.Equal("Fail", Jogo.Cena);
-    }
-
-    static InterativaCliqueEmOrdemAlfabetica[] Alfabeto()
-    {
         var botoes = Botoes<InterativaCliqueEmOrdemAlfabetica>(7);
         for (int i = 0; i < 7; i++)
         {
             botoes[i].ordemP = i + 1;
             botoes[i].ordemE = 7 - i;
         }
-        return botoes;
+        LeanLocalization.CurrentLanguage = "English";
+        botoes[0].confereOrdem();
+        Assert.Equal("Fail", Jogo.Cena);
+        Jogo.Volta();
+        for (int i = 6; i >= 0; i--)
+        {
+            botoes[i].confereOrdem();
+        }
+        Assert.Equal("End", Jogo.Cena);
     }
 
     [Fact]
