@@ -22,8 +22,10 @@ public class GameQuizManager : MonoBehaviour {
             instance = this;
         }
         else if (instance != this)
+        {
             Destroy(gameObject);
-        // Runs even on a duplicate that was just marked for destruction.
+            return;
+        }
         DontDestroyOnLoad(gameObject);
         // questionBoard must be a root object, since DontDestroyOnLoad only applies to root
         // objects.

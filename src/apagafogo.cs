@@ -8,14 +8,14 @@ public class apagafogo : MonoBehaviour {
     public GameObject animacao;
     public GameObject animacao1;
     /// <summary>
-    /// Static, so it is shared and reset only by the success or fail handlers.
+    /// Static, so it is shared; reset at start and by the success or fail handlers.
     /// </summary>
     private static int contador = 0;
 	void Start () {
         meuAnimator = animacao.GetComponent<Animator>();
         meuAnimator1 = animacao1.GetComponent<Animator>();
-        // Without 30 clicks in 25 seconds, gofail runs. It is never cancelled, so it still fires
-        // after success unless this object is gone.
+        contador = 0;
+        // Without 30 clicks in 25 seconds, gofail runs. The 30th click cancels it.
         Invoke("gofail", 25);
 	}
 
@@ -37,6 +37,7 @@ public class apagafogo : MonoBehaviour {
         if (contador == 30)
         {
             meuAnimator1.SetTrigger("dispara2");
+            CancelInvoke("gofail");
             Invoke("gosuccess", 1);
         }
     }

@@ -12,6 +12,7 @@ public class btciclope : MonoBehaviour {
 	void Start () {
         meuAnimator = animacao.GetComponent<Animator>();
         meuAnimator1 = animacao1.GetComponent<Animator>();
+        contador = 0;
 	}
     public void shoot(GameObject pretinn)
     {
@@ -40,6 +41,7 @@ public class btciclope : MonoBehaviour {
         }
         else
         {
+            CancelInvoke("gosuccess");
             GameQuizManager.instance.GoFail();
             contador = 0;
         }

@@ -7,6 +7,10 @@ public class ciclopscript : MonoBehaviour {
     void OnTriggerEnter2D(Collider2D col)
     {
         // A miss tag takes priority over the right name; other colliders leave isright as it was.
+        if (col.GetComponent<BoxCollider2D>() == null)
+        {
+            return;
+        }
         if (col.GetComponent<BoxCollider2D>().tag == "miss")
         {
             isright = false;

@@ -10,8 +10,7 @@ public class paraquedas : MonoBehaviour {
 	void Start () {
         meuAnimator = animacao.GetComponent<Animator>();
         meuAnimator1 = animacao1.GetComponent<Animator>();
-        // Fails after 8 seconds unless a click leads to success; the destroy in gosuccess cancels
-        // this Invoke.
+        // Fails after 8 seconds unless a click comes first; the click cancels this Invoke.
         Invoke("gofail", 8);
 	}
 
@@ -20,6 +19,7 @@ public class paraquedas : MonoBehaviour {
         Debug.Log("kk");
         meuAnimator.SetTrigger("salvou");
         meuAnimator1.SetTrigger("parado");
+        CancelInvoke("gofail");
         // Each click schedules another success, so clicks within 2 seconds can call GoSuccess
         // twice.
         Invoke("gosuccess", 2);

@@ -413,15 +413,21 @@ public class DesafiosTests
     [Fact]
     public void J22_KryptoniteGivesOneResult()
     {
-        var kripto = Jogo.Quiz(2)[0].AddComponent<Kriptosuperman>();
+        var d = Jogo.Quiz(2);
+        var kripto = d[0].AddComponent<Kriptosuperman>();
         Engine.Run(1);
         kripto.confereOrdem(1);
         Engine.Run(2.9f);
         Assert.Equal(0, Jogo.Mostrando);
         Engine.Run(0.2f);
         Assert.Equal(1, Jogo.Mostrando);
-        Engine.Run(4);
-        Assert.Equal("Jogo", Jogo.Cena);
+        // The challenge played again in the same session.
+        kripto = d[1].AddComponent<Kriptosuperman>();
+        Engine.Run(1);
+        kripto.confereOrdem(1);
+        Engine.Run(7);
+        Assert.Equal("End", Jogo.Cena);
+        Assert.Equal(0, Jogo.Vezes("LoadScene Fail"));
 
         kripto = Jogo.Quiz(2)[0].AddComponent<Kriptosuperman>();
         Engine.Run(4);
@@ -571,10 +577,11 @@ public class DesafiosTests
     public void J27_AParachuteClickInTimeSaves()
     {
         var paraquedas = Animado<paraquedas>("paraquedas");
-        Engine.Run(0.9f);
+        Engine.Run(6.4f);
         paraquedas.SendMessage("OnMouseDown");
         Engine.Run(1.9f);
         Assert.Equal(0, Jogo.Mostrando);
+        Assert.Equal("Jogo", Jogo.Cena);
         Engine.Run(0.2f);
         Assert.Equal("End", Jogo.Cena);
         Engine.Run(6);

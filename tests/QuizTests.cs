@@ -58,6 +58,12 @@ public class QuizTests
         Assert.Equal(0, Jogo.Mostrando);
         GameQuizManager.instance.GoSuccess();
         Assert.Equal(1, Jogo.Mostrando);
+        // The game scene loaded again brings a second manager and board; that board stays in its scene.
+        new GameObject("Quiz").AddComponent<GameQuizManager>().questionBoard = new GameObject("outroBoard");
+        Engine.Run(0.1f);
+        GameQuizManager.instance.GoFail();
+        Assert.Null(GameObject.Find("outroBoard"));
+        Assert.Equal(1, Jogo.Mostrando);
     }
 
     [Fact]
