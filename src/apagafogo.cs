@@ -45,7 +45,6 @@ public class apagafogo : MonoBehaviour {
     {
         GameQuizManager.instance.GoSuccess();
         contador = 0;
-        // Destroying the object also cancels the pending gofail Invoke.
         Destroy(gameObject);
         
     }
