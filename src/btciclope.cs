@@ -14,11 +14,11 @@ public class btciclope : MonoBehaviour {
         meuAnimator1 = animacao1.GetComponent<Animator>();
         contador = 0;
 	}
-    public void shoot(GameObject pretinn)
+    public void shoot(GameObject alvo)
     {
         // The target must carry ciclopscript; its isright is set by trigger contacts.
-        ciclopscript gay = pretinn.GetComponent<ciclopscript>();
-        if (gay.isright)
+        ciclopscript scriptDoAlvo = alvo.GetComponent<ciclopscript>();
+        if (scriptDoAlvo.isright)
         {
             contador++;
             // Three correct shots play three stages, and success follows 2 seconds after the
