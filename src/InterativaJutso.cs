@@ -21,7 +21,7 @@ public class InterativaJutso : MonoBehaviour {
             if (numeroBotao == 6)
             {
                 // Success comes 1 second after button 6.
-                StartCoroutine(MyMethod());
+                StartCoroutine(Win());
                 
             }
         }
@@ -43,7 +43,7 @@ public class InterativaJutso : MonoBehaviour {
             itsOk = false;
         }
     }
-    IEnumerator MyMethod()
+    IEnumerator Win()
     {
         Debug.Log("Before Waiting 1 seconds");
         yield return new WaitForSeconds(1);
