@@ -6,7 +6,7 @@ public class IronManSalva : MonoBehaviour {
     bool ganhou = false;
 	void Start () {
         // If energia is not reached within 24 seconds, the challenge fails.
-        Invoke("tempovitoria", 24);
+        Invoke("tempoderrota", 24);
 	}
 
     void OnTriggerEnter2D(Collider2D col)
@@ -24,7 +24,7 @@ public class IronManSalva : MonoBehaviour {
         
     }
 
-    void tempovitoria()
+    void tempoderrota()
     {
         if(!ganhou)
             GameQuizManager.instance.GoFail();
