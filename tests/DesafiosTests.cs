@@ -6,7 +6,7 @@ using Xunit;
 public class DesafiosTests
 {
     [Fact]
-    public void J8_CardsTouchingTheirOwnCharactersSucceed()
+    public void CardsTouchingTheirOwnCharactersSucceed()
     {
         GameObject[] personagens;
         var cartas = Pares<InterativaCartasxPersonagens>(4, out personagens);
@@ -45,7 +45,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J9_ButtonsInOrderSucceed()
+    public void ButtonsInOrderSucceed()
     {
         var botoes = Botoes<InterativaCliqueEmOrdem>(5);
         botoes[1].confereOrdem(2);
@@ -72,7 +72,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J10_AlphabeticalOrderFollowsTheLanguage()
+    public void AlphabeticalOrderFollowsTheLanguage()
     {
         var botoes = Botoes<InterativaCliqueEmOrdemAlfabetica>(7);
         for (int i = 0; i < 7; i++)
@@ -92,7 +92,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J11_FiveRightMatchesSucceed()
+    public void FiveRightMatchesSucceed()
     {
         GameObject[] alvos;
         var itens = Pares<InterativaDragRelacione>(5, out alvos);
@@ -109,7 +109,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J12_JutsuSignsInOrderPassTheFramesAndSucceed()
+    public void JutsuSignsInOrderPassTheFramesAndSucceed()
     {
         var d = Jogo.Desafio();
         var jutso = d.AddComponent<InterativaJutso>();
@@ -142,7 +142,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J13_MazesSucceedAtTheGoalAndFailOnObstacles()
+    public void MazesSucceedAtTheGoalAndFailOnObstacles()
     {
         var d = Jogo.Quiz(3);
         var meta = Jogo.Colisor(d[0], "meta");
@@ -170,7 +170,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J14_BladesClickedInTimeSucceedOneLeftFails()
+    public void BladesClickedInTimeSucceedOneLeftFails()
     {
         var laminas = Laminas();
         foreach (var lamina in laminas)
@@ -206,7 +206,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J15_BriefcaseOpensWithTheRightKeysInTheirSlots()
+    public void BriefcaseOpensWithTheRightKeysInTheirSlots()
     {
         var maleta = Maleta();
         maleta.insereTecla2("9");
@@ -240,7 +240,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J16_SevenPiecesAssembleThePuzzle()
+    public void SevenPiecesAssembleThePuzzle()
     {
         var d = Jogo.Desafio();
         var pecas = new GameObject[7];
@@ -264,7 +264,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J17_RelateInOrderMovesTheHighlightDown()
+    public void RelateInOrderMovesTheHighlightDown()
     {
         var d = Jogo.Desafio();
         var relacione = d.AddComponent<InterativaRelacione>();
@@ -301,7 +301,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J18_ReachingSaskeNeedsTheShield()
+    public void ReachingSaskeNeedsTheShield()
     {
         var d = Jogo.Desafio();
         var naru = Jogo.Filho(d, "Naru");
@@ -322,7 +322,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J19_ThreeTalentFramesSucceed()
+    public void ThreeTalentFramesSucceed()
     {
         var d = Jogo.Desafio();
         var talento = d.AddComponent<InterativaTalento>();
@@ -340,7 +340,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J20_TheKeyboardWordFollowsTheLanguage()
+    public void TheKeyboardWordFollowsTheLanguage()
     {
         var d = Jogo.Quiz(2);
         var teclados = new[] { Teclado(d[0]), Teclado(d[1]) };
@@ -369,7 +369,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J21_IronManMovesAndSavesInTime()
+    public void IronManMovesAndSavesInTime()
     {
         var ironMan = IronMan();
         var direita = Jogo.Filho(ironMan.transform.parent.gameObject, "btright");
@@ -411,7 +411,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J22_KryptoniteGivesOneResult()
+    public void KryptoniteGivesOneResult()
     {
         var d = Jogo.Quiz(2);
         var kripto = d[0].AddComponent<Kriptosuperman>();
@@ -439,7 +439,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J23_TheFourthErrorShowsTheTutorial()
+    public void TheFourthErrorShowsTheTutorial()
     {
         var d = Jogo.Desafio();
         var pegadinha = d.AddComponent<PegadinhaComTutorial>();
@@ -457,7 +457,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J24_SummonIntoSlot2ThenSlot1ThenSlot3()
+    public void SummonIntoSlot2ThenSlot1ThenSlot3()
     {
         GameObject[] cartas, slots;
         Invocacao(out cartas, out slots);
@@ -504,7 +504,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J25_ThirtyClicksPutOutTheFire()
+    public void ThirtyClicksPutOutTheFire()
     {
         var fogo = Animado<apagafogo>("fogo");
         for (int i = 0; i < 30; i++)
@@ -547,7 +547,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J26_CyclopsHitsThreeTimesOnTheRight()
+    public void CyclopsHitsThreeTimesOnTheRight()
     {
         var bt = Animado<btciclope>("bt").GetComponent<btciclope>();
         var d = bt.transform.parent.gameObject;
@@ -574,7 +574,7 @@ public class DesafiosTests
     }
 
     [Fact]
-    public void J27_AParachuteClickInTimeSaves()
+    public void AParachuteClickInTimeSaves()
     {
         var paraquedas = Animado<paraquedas>("paraquedas");
         Engine.Run(6.4f);

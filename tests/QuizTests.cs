@@ -8,7 +8,7 @@ using Xunit;
 public class QuizTests
 {
     [Fact]
-    public void J1_ShowsTheChallengesInTurnFailsAndEnds()
+    public void ShowsTheChallengesInTurnFailsAndEnds()
     {
         Jogo.Quiz(2);
         Engine.Run(0.1f);
@@ -23,7 +23,7 @@ public class QuizTests
     }
 
     [Fact]
-    public void J2_RightButtonOrObjectSucceedsWrongFails()
+    public void RightButtonOrObjectSucceedsWrongFails()
     {
         var d = Jogo.Quiz(3);
         var botao = d[0].AddComponent<basebehaviour>();
@@ -45,7 +45,7 @@ public class QuizTests
     }
 
     [Fact]
-    public void J3_SceneButtonsLoadTheSceneAndKeepTheQuiz()
+    public void SceneButtonsLoadTheSceneAndKeepTheQuiz()
     {
         Jogo.Quiz(2);
         Engine.Run(0.1f);
@@ -67,7 +67,7 @@ public class QuizTests
     }
 
     [Fact]
-    public void J4_AdsLoadsShowsAndReloadsClosedOrFailedAds()
+    public void AdsLoadsShowsAndReloadsClosedOrFailedAds()
     {
         Jogo.Desafio();
         new GameObject("Ads").AddComponent<Ads>();
@@ -95,14 +95,14 @@ public class QuizTests
     }
 
     [Fact]
-    public void J5_OpensTheLink()
+    public void OpensTheLink()
     {
         Jogo.Desafio().AddComponent<UrlOpens>().abrirURL("https://example.org/quiz");
         Assert.Equal(1, Jogo.Vezes("OpenURL https://example.org/quiz"));
     }
 
     [Fact]
-    public void J6_PlayButtonHidesForItsTime()
+    public void PlayButtonHidesForItsTime()
     {
         var botao = Jogo.Filho(Jogo.Desafio(), "play");
         var clickPlay = botao.AddComponent<ClickPlay>();
@@ -118,7 +118,7 @@ public class QuizTests
     }
 
     [Fact]
-    public void J7_LocalizedTextPutsTheArgumentsInOrFallsBack()
+    public void LocalizedTextPutsTheArgumentsInOrFallsBack()
     {
         LeanLocalization.Phrases["Pontos"] = new List<LeanTranslation>
         {
@@ -151,7 +151,7 @@ public class QuizTests
     }
 
     [Fact]
-    public void J28_ShooterSendsAProjectileToTheTarget()
+    public void ShooterSendsAProjectileToTheTarget()
     {
         var atirador = Jogo.Filho(Jogo.Desafio(), "atirador");
         var modelo = new GameObject("bala");
@@ -173,7 +173,7 @@ public class QuizTests
     }
 
     [Fact]
-    public void J29_DragPutsTheObjectUnderThePointer()
+    public void DragPutsTheObjectUnderThePointer()
     {
         var carta = Jogo.Filho(Jogo.Desafio(), "carta");
         var camera = new GameObject("Main Camera") { tag = "MainCamera" };
@@ -186,7 +186,7 @@ public class QuizTests
     }
 
     [Fact]
-    public void J30_ClickSnapsTheObject()
+    public void ClickSnapsTheObject()
     {
         var peca = Jogo.Filho(Jogo.Desafio(), "peca");
         var posiciona = peca.AddComponent<Posiciona>();
@@ -198,7 +198,7 @@ public class QuizTests
     }
 
     [Fact]
-    public void J31_PassesToTheNextFrame()
+    public void PassesToTheNextFrame()
     {
         var d = Jogo.Desafio();
         var anterior = Jogo.Filho(d, "frame1");
@@ -213,7 +213,7 @@ public class QuizTests
     }
 
     [Fact]
-    public void J32_RestartButtonShowsOrHidesAfterTwoSeconds()
+    public void RestartButtonShowsOrHidesAfterTwoSeconds()
     {
         var d = Jogo.Desafio();
         var mostrar = Jogo.Filho(d, "mostrar");
@@ -233,7 +233,7 @@ public class QuizTests
     }
 
     [Fact]
-    public void J33_AwakeTakesTheAnimation()
+    public void AwakeTakesTheAnimation()
     {
         var d = Jogo.Desafio();
         var animado = Jogo.Filho(d, "animado");
